@@ -133,13 +133,15 @@ namespace TagView
             }
             if( recurs ){
                 wrkFiles    = Directory.GetFiles( media,
-                                                 "*.mp3",
+                                                 "*",
                                                  SearchOption.AllDirectories );
             }else{
                 wrkFiles    = Directory.GetFiles( media,
-                                                 "*.mp3",
+                                                 "*",
                                                  SearchOption.TopDirectoryOnly );
             }
+            // 拡張子の大文字小文字を問わず mp3 だけにする
+            wrkFiles = Array.FindAll( wrkFiles, f => Path.GetExtension( f ).ToLower() == ".mp3" );
             return wrkFiles;
         }
         // ディレクトリ名を作る

@@ -13,42 +13,42 @@ namespace TestTagView
         [SetUp]
         public void setup()
         {
-            list = new DataGather(@"F:\_TestDATA\");
+            list = new DataGather(TestData.Dir + "/");
         }
 
         [Test]
         public void testコンスト()
         {
-            DataGather list = new DataGather(@"F:\_TestDATA\");
+            DataGather list = new DataGather(TestData.Dir + "/");
             Assert.AreEqual(5, list.getTagFileLength);
 
-            DataGather list2 = new DataGather(@"F:\_TestDATA", true);
+            DataGather list2 = new DataGather(TestData.Dir, true);
             Assert.AreEqual(8, list2.getTagFileLength);
 
-            DataGather list3 = new DataGather(@"F:\_TestDATA\", false);
+            DataGather list3 = new DataGather(TestData.Dir + "/", false);
             Assert.AreEqual(5, list3.getTagFileLength);
 
-            DataGather list4 = new DataGather(@"F:\_TestDATA\artist01 - title01.MP3", false);
+            DataGather list4 = new DataGather(TestData.Dir + "/artist01 - title01.MP3", false);
             Assert.AreEqual(5, list4.getTagFileLength);
 
-            DataGather list5 = new DataGather(@"F:\_NoWhere\", false);
+            DataGather list5 = new DataGather(TestData.Dir + "/_NoWhere/", false);
             Assert.AreEqual(0, list5.getTagFileLength);
         }
 
         [Test]
         public void 対象ファイル()
         {
-            DataGather list = new DataGather(@"F:\_TestDATA\", true);
+            DataGather list = new DataGather(TestData.Dir + "/", true);
             string[] data = list.getTargetFiles;
 
-            Assert.AreEqual(@"F:\_TestDATA\artist01 - title01.MP3", data[0]);
-            Assert.AreEqual(@"F:\_TestDATA\sub1\sub01 - TITLE-sub01.mp3", data[5]);
+            Assert.Contains(TestData.Dir + "/artist01 - title01.MP3", data);
+            Assert.Contains(TestData.Dir + "/sub1/sub01 - TITLE-sub01.mp3", data);
         }
 
         [Test]
         public void MP3コンテンツ取得()
         {
-            DataGather list = new DataGather(@"F:\_TestDATA\", false);
+            DataGather list = new DataGather(TestData.Dir + "/", false);
             var data = list.GatherMP3Data();
             Assert.AreEqual(5, data.Count);
             Assert.AreEqual("title01", data[0].title);

@@ -11,7 +11,7 @@ namespace TestTagView
         [Test]
         public void データ収集()
         {
-            DataProcess ts = new DataProcess(@"F:\_TestDATA\", false);
+            DataProcess ts = new DataProcess(TestData.Dir + "/", false);
             var data = ts.GatherMP3Data();
             Assert.AreEqual(5, data.Count);
             Assert.AreEqual("title01", data[0].title);

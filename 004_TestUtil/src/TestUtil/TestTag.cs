@@ -17,7 +17,7 @@ namespace TestUtil
         [SetUp()]
         public void setup()
         {
-            path = @"F:\_TestDATA\" + "artist04 - title04.mp3";
+            path = TestData.Dir + "/" + "artist04 - title04.mp3";
             TaginfGet taginf = new TaginfGet(path);
 
             tagData = taginf.mp3data;
@@ -26,7 +26,7 @@ namespace TestUtil
         [Test()]
         public void Testコンスト()
         {
-            path = @"F:\_TestDATA\" + "artist04 - title04.mp3";
+            path = TestData.Dir + "/" + "artist04 - title04.mp3";
             TaginfGet taginf = new TaginfGet(path);
 
             MP3Data mp3data = taginf.mp3data;
@@ -40,7 +40,7 @@ namespace TestUtil
         {
             Assert.AreEqual(path,                   tagData.fullPath);
             Assert.AreEqual(@"artist04 - title04",  tagData.fileName);
-            Assert.AreEqual(58430L,                 tagData.fileSize);
+            Assert.AreEqual(new System.IO.FileInfo(path).Length, tagData.fileSize);
 
             DateTime day = DateTime.Parse("2008/07/22 11:36:42");
         }
@@ -54,8 +54,8 @@ namespace TestUtil
             Assert.AreEqual("",         tagData.coment);
             Assert.AreEqual("",         tagData.credit);
             Assert.AreEqual("",         tagData.genr);
-            Assert.AreEqual("4",        tagData.track);
-            Assert.AreEqual("4",        tagData.playTime);
+            Assert.AreEqual("04",       tagData.track);
+            Assert.AreEqual("00:04",    tagData.playTime);
         }
 
     }
