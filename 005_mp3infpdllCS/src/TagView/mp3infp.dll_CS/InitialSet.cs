@@ -27,12 +27,9 @@ namespace TagView
 
         private InitialSet()
         {
-            Process myProcess = Process.GetCurrentProcess();
-            string tmpdir = Path.GetDirectoryName(myProcess.MainModule.FileName) + "\\";
-            myProcess.Close();
-            myProcess.Dispose();
+            string tmpdir = Path.GetDirectoryName(typeof(InitialSet).Assembly.Location);
 
-            _myFileName = tmpdir + "TagView.xml";
+            _myFileName = Path.Combine(tmpdir, "TagView.xml");
             _serialDat = new InitSerialDat();
 
 
