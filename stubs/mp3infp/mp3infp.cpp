@@ -14,7 +14,7 @@ static std::map<std::string, std::string> values;
 // ID3v2フレームの文字列（無ければ空）
 static std::string frameText(TagLib::ID3v2::Tag *tag, const char *id)
 {
-    const TagLib::ID3v2::FrameList &frames = tag->frameListMap()[id];
+    const TagLib::ID3v2::FrameList &frames = tag->frameList(id);
     return frames.isEmpty() ? "" : frames.front()->toString().to8Bit(true);
 }
 
