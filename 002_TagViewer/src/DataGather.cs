@@ -147,8 +147,8 @@ namespace TagView
         // ディレクトリ名を作る
         private string GetDir( string _dir )
         {
-            // "\"で終わってたら、削る。ここだけでやるので結合時は"\"付けてね
-            if( _dir.EndsWith("\\")){
+            // "\"で終わってたら、削る（ドライブのルートは残す）。ここだけでやるので結合時は"\"付けてね
+            if( _dir.EndsWith("\\") && !_dir.EndsWith(":\\")){
                 int EQ = _dir.Length;
                 _dir   = _dir.Substring( 0, EQ - 1);
             }

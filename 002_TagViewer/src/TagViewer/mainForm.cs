@@ -105,6 +105,9 @@ namespace TagView
                 MessageBox.Show("データが表示されていません");
                 return;
             }
+            InitialSet iset = InitialSet.getInstance();
+            printDoc.DefaultPageSettings.Landscape = iset.PrntDocDefLandscp;
+            printDoc.DefaultPageSettings.Margins = iset.PrntDocDefMargins;
             printDoc.Print();
        }
 
@@ -242,7 +245,7 @@ namespace TagView
                 strbuf = "";
                 for (int j = 0; j < _DGV.Columns.Count; j++)
                 {
-                    strbuf = strbuf + "\"" + (string)_DGV[j, i].Value + "\",";
+                    strbuf = strbuf + "\"" + ((string)_DGV[j, i].Value).Replace("\"", "\"\"") + "\",";
                 }
 
                 strbuf = strbuf.Substring(0, strbuf.Length - 1);

@@ -131,6 +131,13 @@ namespace TestTagView
                     Assert.Greater(pageEnds[i], pageEnds[i - 1]);
                 Assert.AreEqual(DGV.Rows.Count, pageEnds[pageEnds.Count - 1]);
             }
+
+            //印刷ボタンも設定で選んだ向きで刷る
+            InitialSet.getInstance().PrntDocDefLandscp = true;
+            bool landscape = false;
+            printDoc.PrintPage += (s, e) => landscape = e.PageSettings.Landscape;
+            Click("btnPrint");
+            Assert.IsTrue(landscape);
         }
 
         [Test]
@@ -139,6 +146,7 @@ namespace TestTagView
             Drop(TestData.Dir);
             Find("txtTitle").Text = "印刷用";
             Find("txtSrchTitl").Text = "title01";
+            DGV["coment", 0].Value = "a \"b\"";
             string csv = Path.GetTempFileName();
             Private("WriteToFile", DGV, csv);
             string[] lines = File.ReadAllLines(csv, Encoding.GetEncoding(932));
@@ -148,7 +156,7 @@ namespace TestTagView
             Assert.AreEqual("印刷用", lines[0]);
             Assert.AreEqual("タイトル検索＝title01", lines[1]);
             StringAssert.StartsWith("\"タイトル\",\"アーティスト\",\"アルバム\",\"トラック\",", lines[2]);
-            StringAssert.StartsWith("\"title01\",\"artist01\",\"Root\",\"01\",", lines[3]);
+            StringAssert.StartsWith("\"title01\",\"artist01\",\"Root\",\"01\",\"a \"\"b\"\"\",", lines[3]);
             StringAssert.StartsWith("\"さくら\",\"サブ02\",", lines[9]);
         }
 
