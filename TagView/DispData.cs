@@ -14,7 +14,7 @@ namespace TagView
 
         public DispData(DataGridView _dgv)
         {
-            InitialSet ien = InitialSet.getInstance()
+            InitialSet iset = InitialSet.getInstance()
                                        ;
             DGV = _dgv;
 
@@ -29,7 +29,7 @@ namespace TagView
 
             dspCell = new string[DGV.Columns.Count, DGV.Rows.Count];
 
-            GatherHeadrInfo(ien.MinPrintableWid);
+            GatherHeadrInfo(iset.MinPrintableWid);
             GatherData();
         }//------------------------------------
 
@@ -66,11 +66,11 @@ namespace TagView
 
                 switch (i)
                 {
-                    case 3://サイズ
-                    case 5://パリティ
-                    case 9://タグバイト
-                    case 10://バイト
-                    case 11://列
+                    case 3://トラック
+                    case 5://年
+                    case 9://ファイルサイズ
+                    case 10://時間
+                    case 11://秒
                         hed.num = true;
                         break;
                     default:

@@ -105,7 +105,7 @@ namespace TagView
 
             Point pnt = new Point();
 
-            IntStr XsERIAL;
+            IntStr iStr;
 
             while (itr.HasNext())
             {
@@ -116,13 +116,13 @@ namespace TagView
                          _fnt.Height + prnProp.Pitch,
                          prnProp);
                 //captionは切る
-                XsERIAL = prt.SetMidTrim(cel.caption, _fnt, cel.width, prnProp.e);
+                iStr = prt.SetMidTrim(cel.caption, _fnt, cel.width, prnProp.e);
 
-                cstX = cel.posX + XsERIAL.i;
+                cstX = cel.posX + iStr.i;
 
                 //描画
                 prnProp.e.Graphics.DrawString(
-                         XsERIAL.str,
+                         iStr.str,
                          _fnt,
                          Brushes.Black,
                          cstX,

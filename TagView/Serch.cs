@@ -125,10 +125,10 @@ namespace TagView
             int         _idx,
             int         _row)
         {
-            for( int hoge = 0; hoge < _cond.Length; hoge++)
+            for( int i = 0; i < _cond.Length; i++)
             {
                 string data = orgData.DataCell[_idx, _row];
-                string cond = _cond[ hoge ];
+                string cond = _cond[ i ];
                 // 大文字小文字を見ない方向に役立つかと思ってウツクシク！
                 data        = data.ToUpper();
                 cond        = cond.ToUpper();
