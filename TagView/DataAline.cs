@@ -222,9 +222,7 @@ namespace TagView
                                  HeadCell _cel)
         {
 
-            ArrayList dspLn = new ArrayList();
-
-            dspLn = foldStrData[_cel.index];
+            ArrayList dspLn = foldStrData[_cel.index];
 
             int wrtRow = _crnt + prnPrpty.Pitch / 2;
 

@@ -149,8 +149,7 @@ namespace TagView
         {
             // "\"で終わってたら、削る（ドライブのルートは残す）。ここだけでやるので結合時は"\"付けてね
             if( _dir.EndsWith("\\") && !_dir.EndsWith(":\\")){
-                int EQ = _dir.Length;
-                _dir   = _dir.Substring( 0, EQ - 1);
+                _dir   = _dir.Substring( 0, _dir.Length - 1);
             }
             //上でなおした文字を引数に入れて存在確認
             if( Directory.Exists( _dir ) ){

@@ -14,18 +14,11 @@ namespace TagView
 
         public DispData(DataGridView _dgv)
         {
-            InitialSet iset = InitialSet.getInstance()
-                                       ;
+            InitialSet iset = InitialSet.getInstance();
             DGV = _dgv;
 
             int headCelSize = DGV.Columns.Count;
             headCell = new HeadCell[headCelSize];
-
-            HeadCell hed = new HeadCell();
-            for (int i = 0; i < headCelSize; i++)
-            {
-                hed.index = i;
-            }
 
             dspCell = new string[DGV.Columns.Count, DGV.Rows.Count];
 

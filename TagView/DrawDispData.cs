@@ -31,17 +31,16 @@ namespace TagView
                                  int _prnRow)
         {
 
-            ArrayList dspLn = new ArrayList();
             int wrtRow = _prnRow + prnProp.Pitch / 2;
 
-            dspLn = FoldDispStr(dspStr, _fnt, _cell.width);
+            ArrayList dspLn = FoldDispStr(dspStr, _fnt, _cell.width);
 
             foreach (string str in dspLn)
             {
                 prnProp.e.Graphics.DrawString(str,
                          _fnt,
                          Brushes.Black,
-                         (float)_cell.posX,
+                         _cell.posX,
                          wrtRow);
                 wrtRow += _fnt.Height  + prnProp.Pitch/2;
 
@@ -156,7 +155,7 @@ namespace TagView
             prnProp.e.Graphics.DrawString(strDt,
                                      prnProp.font,
                                      Brushes.Black,
-                                     (float)prnProp.PrintableWithMargine.X,
+                                     prnProp.PrintableWithMargine.X,
                                      _row);
             //--------------
             string ttlFile = "総ファイル数 ";
@@ -170,7 +169,7 @@ namespace TagView
             prnProp.e.Graphics.DrawString(iStr.str,
                    prnProp.font,
                    Brushes.Black,
-                   (float)iStr.i,
+                   iStr.i,
                    _row);
 
             //----------------------
@@ -180,7 +179,7 @@ namespace TagView
             prnProp.e.Graphics.DrawString(iStr.str,
                                           prnProp.font,
                                           Brushes.Black,
-                                          (float)iStr.i,
+                                          iStr.i,
                                           _row);
             //--------------
             return _row + prnProp.Pitch + prnProp.font.Height;
@@ -199,7 +198,7 @@ namespace TagView
                     iStr.str,
                     prnProp.fntBig,
                     Brushes.Black,
-                    (float)iStr.i,
+                    iStr.i,
                     prnProp.PrintableWithMargine.Y);
             //------------------
             return prnProp.PrintableWithMargine.Y + prnProp.fntBig.Height + prnProp.Pitch;

@@ -70,12 +70,9 @@ namespace TagView
              lastEnd = dispData.HeadCell[lastIdx].posX + dispData.HeadCell[lastIdx].width;
 
 
-             rito = (float)0;
+             pWid = prnPrpty.PrintableWithMargine.Width;
 
-
-             pWid = (float)prnPrpty.PrintableWithMargine.Width;
-
-             rito = pWid / (float)lastEnd;
+             rito = pWid / lastEnd;
 
              for (int i = 0; i < dispData.HeadCell.Length; i++)
              {
@@ -83,12 +80,12 @@ namespace TagView
 
                  if (hed.width == 0)
                  {
-                     fWid = float.Parse(hed.posX.ToString());
+                     fWid = hed.posX;
                      hed.posX = (int)(fWid * rito);
                  }
                  else
                  {
-                     fWid = float.Parse(hed.width.ToString());
+                     fWid = hed.width;
                      hed.width = (int)(fWid * rito);
                      if (i == 0)
                      {

@@ -19,15 +19,14 @@ namespace TagView
         //------------------------------------------------
         private void SetInitDefault(PageSettings _defPS)
         {
-            InitialSet ien = InitialSet.getInstance();
-            prnFont = new Font("ＭＳ Ｐゴシック", (float)9);
+            prnFont = new Font("ＭＳ Ｐゴシック", 9);
 
             itBoFont = new Font("ＭＳ Ｐゴシック",
-                                 (float)9,
+                                 9,
                                   FontStyle.Bold | FontStyle.Italic);
 
             bigFont = new Font("ＭＳ Ｐゴシック",
-                                  (float)11,
+                                  11,
                                   FontStyle.Bold);
 
             penBlk = new Pen(Color.Black);

@@ -140,7 +140,7 @@ namespace Util
             if (hms.Contains("("))
             {
                 int tmpidx = hms.IndexOf('(', 0);
-                hms = hms.Substring(0, hms.Length - (hms.Length - tmpidx));
+                hms = hms.Substring(0, tmpidx);
             }
             hms = hms.Trim();
 
