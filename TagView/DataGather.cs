@@ -132,9 +132,7 @@ namespace TagView
                 return wrkFiles;
             }
             if( recurs ){
-                wrkFiles    = Directory.GetFiles( media,
-                                                 "*",
-                                                 SearchOption.AllDirectories );
+                wrkFiles    = GetRecursFiles( media );
             }else{
                 wrkFiles    = Directory.GetFiles( media,
                                                  "*",
@@ -143,6 +141,18 @@ namespace TagView
             // 拡張子の大文字小文字を問わず mp3 だけにする
             wrkFiles = Array.FindAll( wrkFiles, f => Path.GetExtension( f ).ToLower() == ".mp3" );
             return wrkFiles;
+        }
+        // サブフォルダまで集める。読めないサブフォルダは飛ばす
+        private string[] GetRecursFiles( string _dir )
+        {
+            List<string> wrkLst = new List<string>( Directory.GetFiles( _dir ) );
+            foreach( string sub in Directory.GetDirectories( _dir ) ){
+                try{
+                    wrkLst.AddRange( GetRecursFiles( sub ) );
+                }catch( UnauthorizedAccessException ){
+                }
+            }
+            return wrkLst.ToArray();
         }
         // ディレクトリ名を作る
         private string GetDir( string _dir )

@@ -214,7 +214,7 @@ namespace TagView
             int y1 = y0 + prnProp.PrintableRect.Height;
 
             Pen p = new Pen(Color.Black);
-            prnProp.e.Graphics.DrawRectangle(p, x0, y0, x1, y1);
+            prnProp.e.Graphics.DrawRectangle(p, x0, y0, x1 - x0, y1 - y0);
 
             p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             prnProp.e.Graphics.DrawRectangle(p,
@@ -222,6 +222,7 @@ namespace TagView
                                              prnProp.PrintableWithMargine.Y,
                                              prnProp.PrintableWithMargine.Width,
                                              prnProp.PrintableWithMargine.Height);
+            p.Dispose();
 
         }
 

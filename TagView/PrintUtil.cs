@@ -22,8 +22,6 @@ namespace TagView
 
             rtStr.i = 0;
 
-            rtStr.str = CutStr(prnPrpty.e, _dspStr, prnPrpty.font, _wid);
-
             return rtStr;
         }
 

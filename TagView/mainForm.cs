@@ -128,6 +128,11 @@ namespace TagView
                 e.HasMorePages = true;
             else
                 e.HasMorePages = false;
+            //ページごとに作ったペンとフォントを返す
+            ppData.pen.Dispose();
+            ppData.font.Dispose();
+            ppData.fntBig.Dispose();
+            ppData.fntItBo.Dispose();
         }
 
         private string GetSrchCondText()

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -77,6 +79,12 @@ namespace TestTagView
             return titles;
         }
 
+        [DllImport("libc")]
+        private static extern int chmod(string path, int mode);
+        //このスレッドのファイルアクセスだけ別ユーザにする（rootでも読めないフォルダを作るため）
+        [DllImport("libc")]
+        private static extern int setfsuid(int uid);
+
         [Test]
         public void 収集して一覧()
         {
@@ -90,6 +98,16 @@ namespace TestTagView
             ((CheckBox)Find("chkRecurs")).Checked = false;
             Drop(TestData.Dir + "/artist04 - title04.mp3");
             CollectionAssert.AreEqual(new string[] { "title01", "title03", "title02", "title04", "title05" }, Titles());
+
+            //読めないサブフォルダがあっても、読めるところは集める
+            ((CheckBox)Find("chkRecurs")).Checked = true;
+            string lockDir = TestData.Dir + "/lock";
+            Directory.CreateDirectory(lockDir);
+            chmod(lockDir, 0);
+            setfsuid(65534);
+            try { Drop(TestData.Dir); }
+            finally { setfsuid(0); Directory.Delete(lockDir); }
+            Assert.AreEqual(8, DGV.Rows.Count);
         }
 
         [Test]
@@ -138,6 +156,12 @@ namespace TestTagView
             printDoc.PrintPage += (s, e) => landscape = e.PageSettings.Landscape;
             Click("btnPrint");
             Assert.IsTrue(landscape);
+
+            //列幅に収まる文字は切らない
+            PrintProperty prop = new PrintProperty(printDoc.DefaultPageSettings, new PrintPageEventArgs(Graphics.FromImage(new Bitmap(1, 1)), Rectangle.Empty, Rectangle.Empty, printDoc.DefaultPageSettings));
+            int wid = (int)prop.e.Graphics.MeasureString("title01", prop.font).Width + 1;
+            IntStr iStr = (IntStr)typeof(PrintUtil).GetMethod("SetLeftTrim", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new PrintUtil(), new object[] { "title01", wid, prop });
+            Assert.AreEqual("title01", iStr.str);
         }
 
         [Test]
